@@ -256,6 +256,28 @@ public class Player
         }
     }
 
+    // The panels a new scene shows, an array's elements on one line: "Owner.field[0,2-5]: shown".
+    void PrintShown(List<string> names)
+    {
+        foreach (var group in names.GroupBy(n => Regex.Replace(n, @"\[\d+\]$", "")))
+        {
+            var indexes = group.Where(n => n != group.Key).Select(n => int.Parse(n.Substring(group.Key.Length + 1).TrimEnd(']'))).ToList();
+            if (indexes.Count == 0)
+            {
+                output.WriteLine(group.Key + ": shown");
+                continue;
+            }
+            var runs = new List<string>();
+            for (int i = 0; i < indexes.Count; i++)
+            {
+                int start = i;
+                while (i + 1 < indexes.Count && indexes[i + 1] == indexes[i] + 1) i++;
+                runs.Add(start == i ? indexes[i].ToString() : indexes[start] + "-" + indexes[i]);
+            }
+            output.WriteLine(group.Key + "[" + string.Join(",", runs) + "]: shown");
+        }
+    }
+
     static string OneLine(string s) { return s.Replace("\n", "\\n"); }
     static string SpriteName(SpriteRenderer r) { return r.enabled && r.sprite != null ? r.sprite.name : "none"; }
 
@@ -273,12 +295,13 @@ public class Player
             shownSprite.Clear();
             shownClones.Clear();
         }
+        var shownNow = new List<string>();
         foreach (GameObject go in Scenes.Watched)
         {
             bool active = go.activeSelf;
             bool was;
-            if (shownActive.TryGetValue(go, out was) ? was != active : newScene && active && Scenes.Panels.Contains(go))
-                output.WriteLine(go.name + ": " + (active ? "shown" : "hidden"));
+            if (shownActive.TryGetValue(go, out was) && was != active) output.WriteLine(go.name + ": " + (active ? "shown" : "hidden"));
+            else if (newScene && active && Scenes.Panels.Contains(go)) shownNow.Add(go.name);
             shownActive[go] = active;
 
             Text text = go.GetComponent<Text>();
@@ -295,6 +318,7 @@ public class Player
                 shownSprite[go] = SpriteName(sprite);
             }
         }
+        PrintShown(shownNow);
         var clones = new HashSet<GameObject>(Engine.SceneObjects.Where(g => g.name.EndsWith("(Clone)") && g.transform.parent == null && g.activeInHierarchy));
         foreach (GameObject go in clones.Where(c => !shownClones.Contains(c))) output.WriteLine(go.name + ": on the pitch");
         foreach (GameObject go in shownClones.Where(c => !clones.Contains(c))) output.WriteLine(go.name + ": gone");

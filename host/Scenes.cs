@@ -93,6 +93,17 @@ public static class Scenes
         { "LifeManager.equipedCarButtons", new[] { typeof(Button), typeof(Image) } },
         { "LifeManager.unEquipedCarButtons", new[] { typeof(Button), typeof(Image) } },
     };
+    // Buttons that sit in a panel: hidden with it.
+    static readonly Dictionary<string, string> parents = new Dictionary<string, string>
+    {
+        { "MentorEquipedManager.equipedPlayerYesButton", "MentorEquipedManager.playerEquipedPanel" },
+        { "MentorEquipedManager.equipedPlayerUnequipedButton", "MentorEquipedManager.playerUnEquipedPanel" },
+        { "MentorEquipedManager.equipedManagerYesButton", "MentorEquipedManager.managerEquipedPanel" },
+        { "MentorEquipedManager.equipedManagerUnequipedButton", "MentorEquipedManager.managerUnEquipedPanel" },
+        { "LifeManager.costumeEquipButton", "LifeManager.lifeItemInfoPanel" },
+        { "LifeManager.lifeItemBuyButton", "LifeManager.lifeItemInfoPanel" },
+        { "LifeManager.hobbyPlayButton", "LifeManager.lifeItemInfoPanel" },
+    };
     // Fields that the scripts set themselves at run time.
     static readonly HashSet<string> leftEmpty = new HashSet<string> { "SoccerManager.lineTemp" };
 
@@ -119,6 +130,8 @@ public static class Scenes
         BuildTraining();
         BuildShared();
         FillAll();
+        for (int i = 0; i < 40; i++) parents["MentorManager.mentorGetButtons[" + i + "]"] = "MentorManager.mentorResetPanels[" + i + "]";
+        foreach (var pair in parents) Watched.First(g => g.name == pair.Key).transform.SetParent(Watched.First(g => g.name == pair.Value).transform, false);
         BuildPrefabs();
     }
 

@@ -270,10 +270,10 @@ namespace UnityStandIn
             return list;
         }
 
-        // Lets game time pass; while the app is in the background only the phone's clock moves.
+        // Lets game time pass; while the app is in the background or closed only the phone's clock moves.
         public static void Wait(float seconds)
         {
-            if (Paused)
+            if (Paused || !Running)
             {
                 DeviceClockOffset += seconds;
                 return;
