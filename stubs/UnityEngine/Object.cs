@@ -102,7 +102,7 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             var found = new List<T>();
-            Collect(this, includeInactive, found);
+            if (includeInactive || activeInHierarchy) Collect(this, includeInactive, found);
             return found.ToArray();
         }
         static void Collect<T>(GameObject go, bool includeInactive, List<T> found)

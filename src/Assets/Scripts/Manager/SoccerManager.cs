@@ -1179,7 +1179,7 @@ public class SoccerManager : MonoBehaviour {
 
 	void SetEnemyUniform(GameObject tempEnemies) {
 		SpriteRenderer[] tempSprites = tempEnemies.GetComponentsInChildren<SpriteRenderer> ();
-		SpriteRenderer[] keeperSprites = keeper.GetComponentsInChildren<SpriteRenderer>();
+		SpriteRenderer[] keeperSprites = keeper.GetComponentsInChildren<SpriteRenderer>(true);
 
 		tempSprites [2].color = leagueMgr.GetMatchTeamColor ();
 
