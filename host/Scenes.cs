@@ -130,9 +130,30 @@ public static class Scenes
         BuildTraining();
         BuildShared();
         FillAll();
+        SetSceneValues();
+        BuildPrefabs();
+    }
+
+    // What the scene itself holds: buttons inside their panels, the buttons' wiring and the sliders' values.
+    static void SetSceneValues()
+    {
         for (int i = 0; i < 40; i++) parents["MentorManager.mentorGetButtons[" + i + "]"] = "MentorManager.mentorResetPanels[" + i + "]";
         foreach (var pair in parents) Watched.First(g => g.name == pair.Key).transform.SetParent(Watched.First(g => g.name == pair.Value).transform, false);
-        BuildPrefabs();
+
+        MissionManager mission = Get<MissionManager>();
+        for (int i = 0; i < mission.missionRewardButtons.Length; i++)
+        {
+            int index = i;
+            mission.missionRewardButtons[i].onClick.AddListener(() => mission.ButtonGetReward(index));
+        }
+
+        // the rent's first countdown (LifeDataManager restarts it at 600 s)
+        LifeDataManager life = Get<LifeDataManager>();
+        foreach (Slider rent in new[] { life.propertyTimeSlider_1, life.propertyTimeSlider_2, life.propertyTimeSlider_3, life.propertyTimeSlider_4 })
+        {
+            rent.maxValue = 600f;
+            rent.value = 600f;
+        }
     }
 
     static void Reset()

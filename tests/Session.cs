@@ -12,10 +12,12 @@ using Xunit;
 public class Session : IDisposable
 {
     readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
     public Player Player { get; private set; }
 
     public Session(int seed = 1)
     {
+        Console.SetOut(output);
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "soccer-test-" + Guid.NewGuid().ToString("N") + ".json");
         UnityEngine.Random.InitState(seed);
         Engine.Errors.Clear();
@@ -64,6 +66,7 @@ public class Session : IDisposable
 
     public void Dispose()
     {
+        Console.SetOut(console);
         Assert.Empty(Engine.Errors);
         File.Delete(PlayerPrefs.FilePath);
     }

@@ -19,6 +19,7 @@ namespace UnityStandIn
         static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
         static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
         static readonly List<GameObject> objects = new List<GameObject>();
+        static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         static readonly List<Component> pendingAwake = new List<Component>();
@@ -58,6 +59,7 @@ namespace UnityStandIn
         {
             go.isAsset = true;
             objects.Remove(go);
+            scripts.RemoveAll(mb => mb.gameObject == go);
             foreach (Transform child in go.transform.children) MarkAsset(child.gameObject);
         }
         internal static Object LoadPrefab(string name)
@@ -95,6 +97,7 @@ namespace UnityStandIn
         {
             foreach (GameObject go in objects.ToList()) DestroyObject(go);
             objects.Clear();
+            scripts.Clear();
             routines.Clear();
             invokes.Clear();
             pendingAwake.Clear();
@@ -128,11 +131,17 @@ namespace UnityStandIn
 
         internal static void ComponentAdded(Component c)
         {
+            if (c is MonoBehaviour script) scripts.Add(script);
             if (!building && !c.gameObject.isAsset && c.gameObject.activeInHierarchy && c is MonoBehaviour mb)
             {
                 mb.awoken = true;
                 Send(mb, "Awake");
             }
+        }
+
+        internal static void ComponentRemoved(Component c)
+        {
+            if (c is MonoBehaviour mb) scripts.Remove(mb);
         }
 
         internal static void ActiveChanged(GameObject go, bool was, bool now)
@@ -159,6 +168,7 @@ namespace UnityStandIn
             StopTree(go);
             invokes.RemoveAll(i => i.owner.gameObject == go);
             foreach (Component c in go.components) c.destroyed = true;
+            scripts.RemoveAll(mb => mb.gameObject == go);
             go.destroyed = true;
             if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
             objects.Remove(go);
@@ -190,6 +200,7 @@ namespace UnityStandIn
             {
                 Component cc = c.CloneFor(go);
                 go.components.Add(cc);
+                if (cc is MonoBehaviour script) scripts.Add(script);
                 map[c] = cc;
             }
             foreach (Transform child in src.transform.children) CopyTree(child.gameObject, go.transform, map);
@@ -264,10 +275,7 @@ namespace UnityStandIn
 
         static List<MonoBehaviour> LiveBehaviours()
         {
-            var list = new List<MonoBehaviour>();
-            foreach (GameObject go in objects.ToList())
-                if (!go.destroyed && go.activeInHierarchy) list.AddRange(go.components.OfType<MonoBehaviour>());
-            return list;
+            return scripts.Where(mb => !mb.destroyed && mb.gameObject.activeInHierarchy).ToList();
         }
 
         // Lets game time pass; while the app is in the background or closed only the phone's clock moves.

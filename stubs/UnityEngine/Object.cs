@@ -126,6 +126,7 @@ namespace UnityEngine
             c.destroyed = true;
             if (c is MonoBehaviour mb) Engine.StopAll(mb);
             components.Remove(c);
+            Engine.ComponentRemoved(c);
         }
 
         public static GameObject Find(string name) { return Engine.Find(go => go.name == name); }
