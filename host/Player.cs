@@ -78,7 +78,12 @@ public class Player
         }
         catch (FormatException)
         {
-            output.WriteLine("not a number: " + line);
+            output.WriteLine("bad value: " + line);
+            return true;
+        }
+        catch (Exception e) when (e is InvalidCastException || e is ArgumentException || e is OverflowException)
+        {
+            output.WriteLine("cannot do that: " + e.Message);
             return true;
         }
         if (words[0] != "wait") Frames(1);

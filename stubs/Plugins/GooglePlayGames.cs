@@ -16,10 +16,7 @@ namespace GooglePlayGames.BasicApi
 
     public class LeaderboardScoreData
     {
-        public string Id { get; internal set; }
-        public bool Valid { get; internal set; }
         public IScore PlayerScore { get; internal set; }
-        public IScore[] Scores { get; internal set; }
     }
 }
 
@@ -101,7 +98,7 @@ namespace GooglePlayGames
             IScore[] ranked = Ranked(leaderboardId);
             IScore own = ranked.FirstOrDefault(s => s.userID == user.id)
                 ?? new PlayGamesScore { leaderboardID = leaderboardId, userID = user.id, value = 0, rank = 0 };
-            callback(new LeaderboardScoreData { Id = leaderboardId, Valid = true, PlayerScore = own, Scores = ranked.Take(rowCount).ToArray() });
+            callback(new LeaderboardScoreData { PlayerScore = own });
         }
 
         public void LoadUsers(string[] userIDs, Action<IUserProfile[]> callback)

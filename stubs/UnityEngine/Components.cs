@@ -25,13 +25,10 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool mute;
-        public float volume = 1f;
         public bool isPlaying { get; private set; }
-        public AudioClip playing { get; private set; }
         public readonly List<AudioClip> oneShots = new List<AudioClip>();
 
-        public void Play() { playing = clip; isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { isPlaying = clip != null; }
         public void PlayOneShot(AudioClip shot) { oneShots.Add(shot); }
         public void PlayOneShot(AudioClip shot, float volumeScale) { oneShots.Add(shot); }
     }
@@ -51,13 +48,11 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
     }
     public class BoxCollider : Collider { }
     public class SphereCollider : Collider { }
 
     public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-    public enum ForceMode2D { Force = 0, Impulse = 1 }
 
     public class Rigidbody : Component
     {
@@ -66,7 +61,6 @@ namespace UnityEngine
         public float mass = 1f;
         public readonly List<Vector3> forces = new List<Vector3>();
 
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode)
         {
             forces.Add(force);
@@ -75,22 +69,16 @@ namespace UnityEngine
         }
         // The force is given in the body's own frame: turned by its rotation.
         public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.rotation * force, mode); }
-        public void AddRelativeForce(Vector3 force) { AddRelativeForce(force, ForceMode.Force); }
     }
 
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
         public float gravityScale = 1f;
-        public float mass = 1f;
         public readonly List<Vector2> forces = new List<Vector2>();
 
-        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-        public void AddForce(Vector2 force, ForceMode2D mode)
-        {
-            forces.Add(force);
-            if (mode == ForceMode2D.Impulse) velocity += force / mass;
-        }
+        // A continuous force: no movement is simulated.
+        public void AddForce(Vector2 force) { forces.Add(force); }
     }
 
     public class Camera : Behaviour
@@ -126,9 +114,7 @@ namespace UnityEngine.Events
     {
         List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
         public void RemoveAllListeners() { listeners.Clear(); }
-        public int ListenerCount { get { return listeners.Count; } }
         public void Invoke() { foreach (UnityAction a in listeners.ToList()) a(); }
         internal UnityEvent Copy() { var e = (UnityEvent)MemberwiseClone(); e.listeners = new List<UnityAction>(listeners); return e; }
     }
@@ -137,8 +123,6 @@ namespace UnityEngine.Events
     {
         List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke(T0 arg) { foreach (UnityAction<T0> a in listeners.ToList()) a(arg); }
     }
 }
@@ -155,7 +139,8 @@ namespace UnityEngine.UI
 
     public class Text : MaskableGraphic
     {
-        public string text = "";
+        string content = "";
+        public string text { get { return content; } set { content = value ?? ""; } }
         public int fontSize = 14;
     }
 

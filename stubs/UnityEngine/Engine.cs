@@ -239,10 +239,8 @@ namespace UnityStandIn
             }
             frame++;
             Time.deltaTime = FrameSeconds * Time.timeScale;
-            Time.unscaledDeltaTime = FrameSeconds;
             gameTime += Time.deltaTime;
             Time.time = (float)gameTime;
-            Time.frameCount = (int)frame;
             DeviceClockOffset += FrameSeconds;
             Input.BeginFrame();
 
@@ -349,7 +347,6 @@ namespace UnityStandIn
             co.resumeTime = current is WaitForSeconds w ? gameTime + w.seconds : 0;
         }
 
-        internal static void StopCoroutine(Coroutine co) { if (co != null) co.done = true; }
         internal static void StopAll(MonoBehaviour mb)
         {
             foreach (Coroutine co in routines) if (co.owner == (object)mb) co.done = true;
@@ -357,7 +354,7 @@ namespace UnityStandIn
 
         internal static void AddInvoke(MonoBehaviour owner, string methodName, float time, float rate)
         {
-            MethodInfo m = FindMethod(owner.GetType(), methodName, Type.EmptyTypes);
+            MethodInfo m = FindMethod(owner.GetType(), methodName, 0);
             if (m == null)
             {
                 Debug.LogError("Trying to Invoke method: " + owner.GetType().Name + "." + methodName + " couldn't be called.");
@@ -365,16 +362,16 @@ namespace UnityStandIn
             }
             invokes.Add(new InvokeEntry { owner = owner, method = m, next = gameTime + time, rate = rate });
         }
-        internal static void CancelInvoke(MonoBehaviour owner) { invokes.RemoveAll(i => i.owner == (object)owner); }
 
         static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
-        static MethodInfo FindMethod(Type type, string name, Type[] args)
+        static MethodInfo FindMethod(Type type, string name, int argCount)
         {
-            string key = type.FullName + "." + name + "/" + args.Length;
+            string key = type.FullName + "." + name + "/" + argCount;
             MethodInfo m;
             if (methodCache.TryGetValue(key, out m)) return m;
             for (Type t = type; t != null && m == null; t = t.BaseType)
-                m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, args, null);
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == argCount);
             methodCache[key] = m;
             return m;
         }
@@ -382,9 +379,7 @@ namespace UnityStandIn
         // Sends a message as Unity does: the method runs if the script has it, private or public.
         public static void Send(MonoBehaviour mb, string message, params object[] args)
         {
-            Type[] types = args.Select(a => a == null ? typeof(Collider) : a.GetType()).ToArray();
-            if (message == "OnTriggerEnter") types = new[] { typeof(Collider) };
-            MethodInfo m = FindMethod(mb.GetType(), message, types);
+            MethodInfo m = FindMethod(mb.GetType(), message, args.Length);
             if (m != null) Call(mb, m, args.Length == 0 ? null : args);
         }
 

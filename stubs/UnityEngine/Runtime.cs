@@ -11,13 +11,11 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static int frameCount { get; internal set; }
         public static float timeScale { get; set; } = 1f;
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13, Menu = 319 }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     // What the player does, fed by the start program frame by frame.
     public static class Input
@@ -36,7 +34,6 @@ namespace UnityEngine
 
         // Each queued action sets up the input of one coming frame.
         public static void QueueFrame(Action setup) { pending.Enqueue(setup); }
-        public static bool HasQueuedFrames { get { return pending.Count > 0; } }
         public static void PressMouse(Vector3 position) { mousePosition = position; buttonDown[0] = true; buttonHeld[0] = true; }
         public static void MoveMouse(Vector3 position) { mousePosition = position; }
         public static void ReleaseMouse(Vector3 position) { mousePosition = position; buttonHeld[0] = false; buttonUp[0] = true; }
@@ -61,16 +58,14 @@ namespace UnityEngine
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     public static class Screen
     {
         public static int width { get; private set; } = 720;
         public static int height { get; private set; } = 1280;
-        public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+        public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
         internal static void Reset() { width = 720; height = 1280; }
     }
 
@@ -88,7 +83,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine("warning: " + message); }
         public static void LogError(object message) { Console.WriteLine("error: " + message.ToString().Split('\n')[0]); }
     }
 
@@ -132,7 +126,6 @@ namespace UnityEngine
     public static class Resources
     {
         public static Object Load(string path) { return Engine.LoadPrefab(path); }
-        public static T Load<T>(string path) where T : Object { return Engine.LoadPrefab(path) as T; }
     }
 }
 
