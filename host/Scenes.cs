@@ -137,8 +137,8 @@ public static class Scenes
     // What the scene itself holds: buttons inside their panels, the buttons' wiring and the sliders' values.
     static void SetSceneValues()
     {
-        for (int i = 0; i < 40; i++) parents["MentorManager.mentorGetButtons[" + i + "]"] = "MentorManager.mentorResetPanels[" + i + "]";
-        foreach (var pair in parents) Watched.First(g => g.name == pair.Key).transform.SetParent(Watched.First(g => g.name == pair.Value).transform, false);
+        var offers = Enumerable.Range(0, 40).Select(i => new KeyValuePair<string, string>("MentorManager.mentorGetButtons[" + i + "]", "MentorManager.mentorResetPanels[" + i + "]"));
+        foreach (var pair in parents.Concat(offers)) Watched.First(g => g.name == pair.Key).transform.SetParent(Watched.First(g => g.name == pair.Value).transform, false);
 
         MissionManager mission = Get<MissionManager>();
         for (int i = 0; i < mission.missionRewardButtons.Length; i++)
