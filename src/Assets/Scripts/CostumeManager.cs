@@ -23,9 +23,7 @@ public class CostumeManager : MonoBehaviour
         EquipCostumeClothes(0);
         EquipCostumeShoes(0);
         EquipCostumeBall(0);
-        accRenderer.sprite = null;
-        accRenderer.enabled = false;
-        PlayerPrefs.DeleteKey("CostumeAcc");
+        TakeOffAcc();
     }
 
     // 저장된 코스튬 다시 입히기
@@ -41,8 +39,7 @@ public class CostumeManager : MonoBehaviour
         }
         else
         {
-            accRenderer.sprite = null;
-            accRenderer.enabled = false;
+            TakeOffAcc();
         }
     }
 
@@ -68,6 +65,13 @@ public class CostumeManager : MonoBehaviour
     {
         ballRenderer.sprite = ballSprites[num];
         PlayerPrefs.SetInt("CostumeBall", num);
+    }
+
+    void TakeOffAcc()
+    {
+        accRenderer.sprite = null;
+        accRenderer.enabled = false;
+        PlayerPrefs.DeleteKey("CostumeAcc");
     }
 
     public void EquipCostumeAcc(int num)
