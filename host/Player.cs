@@ -86,6 +86,11 @@ public class Player
             output.WriteLine("cannot do that: " + e.Message);
             return true;
         }
+        catch (Exception e)
+        {
+            // a script's exception: logged, and the game goes on, as in Unity
+            Engine.Report(line, e);
+        }
         if (words[0] != "wait") Frames(1);
         PrintChanges();
         if (Engine.QuitRequested)
@@ -169,22 +174,10 @@ public class Player
                 .FirstOrDefault(x => x.Name == words[2] && x.GetParameters().Length == args.Length);
             if (m == null) continue;
             object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-            Invoke(() => m.Invoke(mb, values));
+            m.Invoke(mb, values);
             return;
         }
         throw new CommandException("no method " + words[1] + "." + words[2] + " with " + args.Length + " argument(s)");
-    }
-
-    // A script's exception is logged and the game goes on, as in Unity.
-    static void Invoke(Action action)
-    {
-        try { action(); }
-        catch (TargetInvocationException e)
-        {
-            Exception inner = e.InnerException;
-            Engine.Errors.Add(inner.ToString());
-            Debug.LogError(inner.GetType().Name + ": " + inner.Message);
-        }
     }
 
     void Click(string path)

@@ -334,7 +334,7 @@ namespace UnityStandIn
             try { more = co.routine.MoveNext(); }
             catch (Exception e)
             {
-                Report(co.owner, "coroutine", e);
+                Report(co.owner.GetType().Name + ".coroutine", e);
                 more = false;
             }
             if (!more)
@@ -386,12 +386,14 @@ namespace UnityStandIn
         static void Call(MonoBehaviour mb, MethodInfo m, object[] args)
         {
             try { m.Invoke(mb, args); }
-            catch (TargetInvocationException e) { Report(mb, m.Name, e.InnerException); }
+            catch (TargetInvocationException e) { Report(mb.GetType().Name + "." + m.Name, e.InnerException); }
         }
 
-        static void Report(MonoBehaviour mb, string where, Exception e)
+        // Logs a script's exception, as Unity does, and keeps it for the tests.
+        public static void Report(string where, Exception e)
         {
-            string line = e.GetType().Name + ": " + e.Message + " (" + mb.GetType().Name + "." + where + ")\n" + e.StackTrace;
+            if (e is TargetInvocationException) e = e.InnerException;
+            string line = e.GetType().Name + ": " + e.Message + " (" + where + ")\n" + e.StackTrace;
             Errors.Add(line);
             Debug.LogError(line);
         }
