@@ -58,6 +58,14 @@ public class TrainingTests
         data.SetTrainLevel(0, 150);
         s.Run("call TrainManager ButtonTrainStart");
         Assert.Equal("Abilities are already\nat the maximum level.", Text("TrainManager.noticeTxt"));
+
+        // a refused upgrade leaves the cost that the panel shows
+        data.SetTrainLevel(0, 1);
+        data.SetHealth(100);
+        data.SetMoney(0);
+        s.Run("wait 1.5", "call TrainManager ButtonTrainUpgrade", "call TrainManager ButtonTrainStart");
+        Assert.Equal("30", Text("TrainManager.trainRequiredHealthTxt"));
+        Assert.Equal("70/100", Text("DataManager.healthTxt"));
     }
 
     [Fact]

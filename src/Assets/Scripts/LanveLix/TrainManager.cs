@@ -389,7 +389,7 @@ public class TrainManager : MonoBehaviour
     bool CheckTrainHealth()
     {
         int pMaxHealth = dataMgr.GetMaxHealth(); // 최대 체력
-        requiredTrainHealth = 25 + (dataMgr.GetTrainExerLevel(selectedTrain) * 5); // 학습에 사용해야하는 체력
+        int requiredTrainHealth = 25 + (dataMgr.GetTrainExerLevel(selectedTrain) * 5); // 학습에 사용해야하는 체력
 
         int mHealth = (int)(pMaxHealth * 0.85f); // 85% 까지 사용할 수 있다
 
