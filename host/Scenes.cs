@@ -140,19 +140,32 @@ public static class Scenes
         var offers = Enumerable.Range(0, 40).Select(i => new KeyValuePair<string, string>("MentorManager.mentorGetButtons[" + i + "]", "MentorManager.mentorResetPanels[" + i + "]"));
         foreach (var pair in parents.Concat(offers)) Watched.First(g => g.name == pair.Key).transform.SetParent(Watched.First(g => g.name == pair.Value).transform, false);
 
+        // the buttons' onClick, which the scripts leave to the scene
         MissionManager mission = Get<MissionManager>();
-        for (int i = 0; i < mission.missionRewardButtons.Length; i++)
-        {
-            int index = i;
-            mission.missionRewardButtons[i].onClick.AddListener(() => mission.ButtonGetReward(index));
-        }
+        LifeDataManager life = Get<LifeDataManager>();
+        LifeManager lifeMgr = Get<LifeManager>();
+        MiniGameManager miniGame = Get<MiniGameManager>();
+        Wire(mission.missionRewardButtons, mission.ButtonGetReward);
+        Wire(new[] { life.propertyRewardButton_1, life.propertyRewardButton_2, life.propertyRewardButton_3, life.propertyRewardButton_4 }, i => life.ButtonGetPropertyReward(i + 1));
+        Wire(life.playingHobbyItemButton, lifeMgr.ButtonHobby);
+        Wire(lifeMgr.equipedCarButtons.Select(g => g.GetComponent<Button>()).ToArray(), lifeMgr.ButtonEquipedCar);
+        Wire(lifeMgr.unEquipedCarButtons.Select(g => g.GetComponent<Button>()).ToArray(), lifeMgr.ButtonUnEquipedCar);
+        miniGame.kickButton.onClick.AddListener(miniGame.ButtonKickBall);
 
         // the rent's first countdown (LifeDataManager restarts it at 600 s)
-        LifeDataManager life = Get<LifeDataManager>();
         foreach (Slider rent in new[] { life.propertyTimeSlider_1, life.propertyTimeSlider_2, life.propertyTimeSlider_3, life.propertyTimeSlider_4 })
         {
             rent.maxValue = 600f;
             rent.value = 600f;
+        }
+    }
+
+    static void Wire(Button[] buttons, Action<int> onClick)
+    {
+        for (int i = 0; i < buttons.Length; i++)
+        {
+            int index = i;
+            buttons[i].onClick.AddListener(() => onClick(index));
         }
     }
 

@@ -70,10 +70,14 @@ public class LifeTests
         Assert.True(Shown("LifeManager.ownShoppingItemTxt[5]"));
         Assert.True(Shown("LifeManager.equipedCarButtons[0]"));
         Assert.True(Get<MissionManager>().missionRewardButtons[9].interactable);
-        s.Run("call LifeManager ButtonEquipedCar 0");
+        Get<DataManager>().SetMoney(75000000);
+        s.Run("call LifeManager ButtonShopping 6", "click LifeManager.lifeItemBuyButton");
+        Assert.True(Shown("LifeManager.equipedCarButtons[1]"));
+        s.Run("click LifeManager.equipedCarButtons[0]");
         Assert.True(Shown("CharacterManager.cars[0]"));
         Assert.True(Shown("LifeManager.unEquipedCarButtons[0]"));
-        s.Run("call LifeManager ButtonUnEquipedCar 0");
+        Assert.Contains("refused", s.Run("click LifeManager.equipedCarButtons[1]"));
+        s.Run("click LifeManager.unEquipedCarButtons[0]");
         Assert.False(Shown("CharacterManager.cars[0]"));
     }
 
@@ -84,13 +88,13 @@ public class LifeTests
         Get<DataManager>().SetMoney(7510000000);
         s.Run("call LifeManager ButtonProperty 6", "click LifeManager.lifeItemBuyButton");
         Assert.True(Shown("LifeDataManager.propertyRewardButton_1"));
-        Assert.False(Get<LifeDataManager>().propertyRewardButton_1.interactable);
+        Assert.Contains("refused", s.Run("click LifeDataManager.propertyRewardButton_1"));
         Assert.Equal("13", Text("LifeDataManager.propertyExpTxt"));
         s.Run("wait 601");
-        Assert.True(Get<LifeDataManager>().propertyRewardButton_1.interactable);
-        s.Run("call LifeDataManager ButtonGetPropertyReward 1");
+        s.Run("click LifeDataManager.propertyRewardButton_1");
         Assert.Equal("2000B", Text("DataManager.moneyTxt"));
         Assert.True(Shown("LifeDataManager.propertyRewardPanel"));
+        Assert.Contains("refused", s.Run("click LifeDataManager.propertyRewardButton_1"));
     }
 
     [Fact]
@@ -113,12 +117,14 @@ public class LifeTests
         s.Run("call LifeManager ButtonHobby 0", "click LifeManager.hobbyPlayButton");
         Assert.Equal("10B", Text("DataManager.moneyTxt"));
         Assert.True(Shown("LifeManager.playingHobbyPanel"));
-        Assert.False(Get<LifeDataManager>().playingHobbyItemButton[0].interactable);
+        Assert.Contains("refused", s.Run("click LifeDataManager.playingHobbyItemButton[0]"));
         s.Run("wait 5");
         Assert.Equal("100/100", Text("DataManager.healthTxt"));
         Assert.Equal("1 time", Text("MissionManager.missionNumTxt[3]"));
         s.Run("wait 600");
-        Assert.True(Get<LifeDataManager>().playingHobbyItemButton[0].interactable);
+        Assert.False(Shown("LifeManager.hobbyPlayButton"));
+        s.Run("click LifeDataManager.playingHobbyItemButton[0]");
+        Assert.True(Shown("LifeManager.hobbyPlayButton"));
     }
 
     [Fact]

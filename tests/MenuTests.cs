@@ -22,11 +22,13 @@ public class MenuTests
         Assert.Equal("GO!", Text("MiniGameManager.countTxt"));
         s.Run("wait 0.5");
         Assert.True(Shown("MiniGameManager.soccerBall"));
-        s.Run("set MiniGameManager.isHeader true", "call MiniGameManager ButtonKickBall", "wait 0.6", "set MiniGameManager.isHeader false");
+        s.Run("set MiniGameManager.isHeader true", "click MiniGameManager.kickButton");
+        Assert.Contains("refused", s.Run("click MiniGameManager.kickButton"));
+        s.Run("wait 0.6", "set MiniGameManager.isHeader false");
         Assert.Equal("1", Text("MiniGameManager.gameScoreTxt"));
-        s.Run("set MiniGameManager.isKnee true", "call MiniGameManager ButtonKickBall", "wait 0.6", "set MiniGameManager.isKnee false");
+        s.Run("set MiniGameManager.isKnee true", "click MiniGameManager.kickButton", "wait 0.6", "set MiniGameManager.isKnee false");
         s.Run("set MiniGameManager.isFoot true");
-        for (int i = 0; i < 3; i++) s.Run("call MiniGameManager ButtonKickBall", "wait 0.6");
+        for (int i = 0; i < 3; i++) s.Run("click MiniGameManager.kickButton", "wait 0.6");
         Assert.Equal("12", Text("MiniGameManager.gameScoreTxt"));
         s.Run("call MiniGameManager ButtonPause", "wait 10");
         Assert.Equal(0f, Time.timeScale);
