@@ -125,7 +125,7 @@ public class LifeManager : MonoBehaviour
                 if (i >= 5)
                 {
                     int num = i - 5;
-                    equipedCarButtons[num].SetActive(true);
+                    equipedCarButtons[num].SetActive(!unEquipedCarButtons[num].activeSelf);
                 }
             }
             else

@@ -100,6 +100,15 @@ public class ChanceTests
     public void DribbleIsDraggedToItsDestination()
     {
         using var s = Practice(2);
+        // A defender slides once it reaches the ball on the pitch (x and z), not when it is only level with it.
+        GameObject defender = OnPitch<EnemyController>();
+        Vector3 ball = Get<SoccerManager>().playerBall.transform.position;
+        defender.transform.position = new Vector3(ball.x, ball.y, ball.z + 2f);
+        s.Run("wait 0.02");
+        Assert.False(defender.GetComponent<Animator>().GetBool("SLIDE"));
+        defender.transform.position = new Vector3(ball.x, ball.y, ball.z + 0.01f);
+        s.Run("wait 0.02");
+        Assert.True(defender.GetComponent<Animator>().GetBool("SLIDE"));
         var rigid = Get<SoccerManager>().ballRigid;
         s.Run("tap 360 1100");
         Assert.Equal(Vector3.zero, rigid.forces.Last());

@@ -77,6 +77,10 @@ public class LifeTests
         Assert.True(Shown("CharacterManager.cars[0]"));
         Assert.True(Shown("LifeManager.unEquipedCarButtons[0]"));
         Assert.Contains("refused", s.Run("click LifeManager.equipedCarButtons[1]"));
+        Get<DataManager>().SetMoney(10000000);
+        s.Run("call LifeManager ButtonShopping 0", "click LifeManager.lifeItemBuyButton");
+        Assert.True(Shown("LifeManager.ownShoppingItemTxt[0]"));
+        Assert.False(Shown("LifeManager.equipedCarButtons[0]"));
         s.Run("click LifeManager.unEquipedCarButtons[0]");
         Assert.False(Shown("CharacterManager.cars[0]"));
     }

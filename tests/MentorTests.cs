@@ -85,6 +85,9 @@ public class MentorTests
         Assert.Equal("+10 exp", Text("TrainManager.trainBonusExpTxt"));
         Assert.Equal("7 time", Text("TrainManager.remainTrainNumTxt"));
 
+        s.Run("click MentorEquipedManager.equipedManagerButtons[0]", "call MentorEquipedManager ButtonMentorClose 2", "call MentorEquipedManager ButtonMentorManagerInfo 2");
+        Assert.Contains("refused", s.Run("click MentorEquipedManager.equipedManagerUnequipedButton"));
+        Assert.Equal(new[] { 0 }, data.GetEquipedManagerList());
         s.Run("click MentorEquipedManager.equipedManagerButtons[0]", "click MentorEquipedManager.equipedManagerUnequipedButton");
         Assert.Empty(data.GetEquipedManagerList());
         s.Run("call MentorEquipedManager ButtonMentorManagerInfo 2", "click MentorEquipedManager.equipedManagerYesButton");

@@ -241,7 +241,7 @@ public class EnemyController : MonoBehaviour
         }
 
         yield return new WaitForSeconds(waitTime);
-        if (Vector2.Distance(transform.position, pBall.transform.position) <= distanceNotice)
+        if (Vector2.Distance(new Vector2(transform.position.x, transform.position.z), new Vector2(pBall.transform.position.x, pBall.transform.position.z)) <= distanceNotice)
         {
             anim = GetComponent<Animator>();
             if (anim != null)
@@ -280,7 +280,7 @@ public class EnemyController : MonoBehaviour
                 new Vector3(pBall.transform.position.x, soccerMgr.playerPosY, pBall.transform.position.z), 
                 Time.deltaTime * moveSpeed);
 
-            if (anim != null && Vector2.Distance(transform.position, pBall.transform.position) <= 0.05f && !animLock)
+            if (anim != null && Vector2.Distance(new Vector2(transform.position.x, transform.position.z), new Vector2(pBall.transform.position.x, pBall.transform.position.z)) <= 0.05f && !animLock)
             {
                 StartCoroutine(SlideAnim());
                 animLock = true;
@@ -294,7 +294,7 @@ public class EnemyController : MonoBehaviour
                     new Vector3(pBall.transform.position.x, soccerMgr.playerPosY, pBall.transform.position.z),
                     Time.deltaTime * moveSpeed);
 
-            if (anim != null && Vector2.Distance(transform.position, pBall.transform.position) <= 0.05f && !animLock)
+            if (anim != null && Vector2.Distance(new Vector2(transform.position.x, transform.position.z), new Vector2(pBall.transform.position.x, pBall.transform.position.z)) <= 0.05f && !animLock)
             {
                 StartCoroutine(SlideAnim());
                 animLock = true;

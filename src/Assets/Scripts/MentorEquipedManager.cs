@@ -258,6 +258,7 @@ public class MentorEquipedManager : MonoBehaviour
         if (CheckEquipedManager(mIndex) || equipedManagerList.Count > 0)
         {
             managerEquipedPanel.SetActive(false);
+            managerUnEquipedPanel.SetActive(false);
         }
         else
         {
