@@ -1,8 +1,0 @@
-using UnityEngine;
-using UnityEngine.UI;
-
-        [System.Serializable]
-        public class TeamInfoClass
-        {
-            public Text[] teamInfoTxt;
-        }
