@@ -592,135 +592,135 @@ public class LifeDataManager : MonoBehaviour {
     void CalculateSoccerItemStats(int cIndex) {
         if ( costumeItem[cIndex] == 0 ) {
             if ( cIndex == 11 ) {
-                int index = dataMgr.GetTrainLevel(6);
-                index++;
-                dataMgr.SetTrainLevel(6, index);
+                int enduranceLevel = dataMgr.GetTrainLevel(6);
+                enduranceLevel++;
+                dataMgr.SetTrainLevel(6, enduranceLevel);
                 dataMgr.SetTrainExp(6, dataMgr.GetTrainCurExp(6));
             } else if ( cIndex == 12 ) {
-                int index = dataMgr.GetTrainLevel(6);
-                index += 2;
-                dataMgr.SetTrainLevel(6, index);
+                int enduranceLevel = dataMgr.GetTrainLevel(6);
+                enduranceLevel += 2;
+                dataMgr.SetTrainLevel(6, enduranceLevel);
                 dataMgr.SetTrainExp(6, dataMgr.GetTrainCurExp(6));
-                int index2 = dataMgr.GetTrainLevel(7);
-                index2 += 2;
-                dataMgr.SetTrainLevel(7, index2);
+                int staminaLevel = dataMgr.GetTrainLevel(7);
+                staminaLevel += 2;
+                dataMgr.SetTrainLevel(7, staminaLevel);
                 dataMgr.SetTrainExp(7, dataMgr.GetTrainCurExp(7));
             } else if ( cIndex == 13 ) {
-                int index3 = dataMgr.GetTrainLevel(6);
-                index3 += 3;
-                dataMgr.SetTrainLevel(6, index3);
+                int enduranceLevel = dataMgr.GetTrainLevel(6);
+                enduranceLevel += 3;
+                dataMgr.SetTrainLevel(6, enduranceLevel);
                 dataMgr.SetTrainExp(6, dataMgr.GetTrainCurExp(6));
-                int index4 = dataMgr.GetTrainLevel(7);
-                index4 += 3;
-                dataMgr.SetTrainLevel(7, index4);
+                int staminaLevel = dataMgr.GetTrainLevel(7);
+                staminaLevel += 3;
+                dataMgr.SetTrainLevel(7, staminaLevel);
                 dataMgr.SetTrainExp(7, dataMgr.GetTrainCurExp(7));
             } else if ( cIndex == 15 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index++;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel++;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
             } else if ( cIndex == 16 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index++;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel++;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
-                int index2 = dataMgr.GetTrainLevel(2);
-                index2++;
-                dataMgr.SetTrainLevel(2, index2);
+                int passingLevel = dataMgr.GetTrainLevel(2);
+                passingLevel++;
+                dataMgr.SetTrainLevel(2, passingLevel);
                 dataMgr.SetTrainExp(2, dataMgr.GetTrainCurExp(2));
             } else if ( cIndex == 17 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index += 2;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel += 2;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
-                int index2 = dataMgr.GetTrainLevel(5);
-                index2 += 2;
-                dataMgr.SetTrainLevel(5, index2);
+                int setPieceLevel = dataMgr.GetTrainLevel(5);
+                setPieceLevel += 2;
+                dataMgr.SetTrainLevel(5, setPieceLevel);
                 dataMgr.SetTrainExp(5, dataMgr.GetTrainCurExp(5));
             } else if ( cIndex == 18 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index += 2;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel += 2;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
-                int index2 = dataMgr.GetTrainLevel(2);
-                index2 += 2;
-                dataMgr.SetTrainLevel(2, index2);
+                int passingLevel = dataMgr.GetTrainLevel(2);
+                passingLevel += 2;
+                dataMgr.SetTrainLevel(2, passingLevel);
                 dataMgr.SetTrainExp(2, dataMgr.GetTrainCurExp(2));
             } else if ( cIndex == 19 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index += 3;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel += 3;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
-                int index2 = dataMgr.GetTrainLevel(2);
-                index2 += 3;
-                dataMgr.SetTrainLevel(2, index2);
+                int passingLevel = dataMgr.GetTrainLevel(2);
+                passingLevel += 3;
+                dataMgr.SetTrainLevel(2, passingLevel);
                 dataMgr.SetTrainExp(2, dataMgr.GetTrainCurExp(2));
-                int index3 = dataMgr.GetTrainLevel(5);
-                index3 += 3;
-                dataMgr.SetTrainLevel(5, index3);
+                int setPieceLevel = dataMgr.GetTrainLevel(5);
+                setPieceLevel += 3;
+                dataMgr.SetTrainLevel(5, setPieceLevel);
                 dataMgr.SetTrainExp(5, dataMgr.GetTrainCurExp(5));
             } else if ( cIndex == 21 ) {
-                int index = dataMgr.GetTrainLevel(1);
-                index++;
-                dataMgr.SetTrainLevel(1, index);
+                int dribblingLevel = dataMgr.GetTrainLevel(1);
+                dribblingLevel++;
+                dataMgr.SetTrainLevel(1, dribblingLevel);
                 dataMgr.SetTrainExp(1, dataMgr.GetTrainCurExp(1));
             } else if ( cIndex == 22 ) {
-                int index = dataMgr.GetTrainLevel(1);
-                index += 2;
-                dataMgr.SetTrainLevel(1, index);
+                int dribblingLevel = dataMgr.GetTrainLevel(1);
+                dribblingLevel += 2;
+                dataMgr.SetTrainLevel(1, dribblingLevel);
                 dataMgr.SetTrainExp(1, dataMgr.GetTrainCurExp(1));
             } else if ( cIndex == 23 ) {
-                int index = dataMgr.GetTrainLevel(1);
-                index += 3;
-                dataMgr.SetTrainLevel(1, index);
+                int dribblingLevel = dataMgr.GetTrainLevel(1);
+                dribblingLevel += 3;
+                dataMgr.SetTrainLevel(1, dribblingLevel);
                 dataMgr.SetTrainExp(1, dataMgr.GetTrainCurExp(1));
             } else if ( cIndex == 24 ) {
-                int index = dataMgr.GetTrainLevel(2);
-                index += 2;
-                dataMgr.SetTrainLevel(2, index);
+                int passingLevel = dataMgr.GetTrainLevel(2);
+                passingLevel += 2;
+                dataMgr.SetTrainLevel(2, passingLevel);
                 dataMgr.SetTrainExp(2, dataMgr.GetTrainCurExp(2));
             } else if ( cIndex == 25 ) {
-                int index = dataMgr.GetTrainLevel(1);
-                index += 2;
-                dataMgr.SetTrainLevel(1, index);
+                int dribblingLevel = dataMgr.GetTrainLevel(1);
+                dribblingLevel += 2;
+                dataMgr.SetTrainLevel(1, dribblingLevel);
                 dataMgr.SetTrainExp(1, dataMgr.GetTrainCurExp(1));
             } else if ( cIndex == 26 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index += 2;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel += 2;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
             } else if ( cIndex == 27 ) {
-                int index = dataMgr.GetTrainLevel(6);
-                index += 2;
-                dataMgr.SetTrainLevel(6, index);
+                int enduranceLevel = dataMgr.GetTrainLevel(6);
+                enduranceLevel += 2;
+                dataMgr.SetTrainLevel(6, enduranceLevel);
                 dataMgr.SetTrainExp(6, dataMgr.GetTrainCurExp(6));
-                int index2 = dataMgr.GetTrainLevel(7);
-                index2 += 2;
-                dataMgr.SetTrainLevel(7, index2);
+                int staminaLevel = dataMgr.GetTrainLevel(7);
+                staminaLevel += 2;
+                dataMgr.SetTrainLevel(7, staminaLevel);
                 dataMgr.SetTrainExp(7, dataMgr.GetTrainCurExp(7));
             } else if ( cIndex == 28 ) {
-                int index = dataMgr.GetTrainLevel(2);
-                index += 3;
-                dataMgr.SetTrainLevel(2, index);
+                int passingLevel = dataMgr.GetTrainLevel(2);
+                passingLevel += 3;
+                dataMgr.SetTrainLevel(2, passingLevel);
                 dataMgr.SetTrainExp(2, dataMgr.GetTrainCurExp(2));
             } else if ( cIndex == 29 ) {
-                int index = dataMgr.GetTrainLevel(1);
-                index += 3;
-                dataMgr.SetTrainLevel(1, index);
+                int dribblingLevel = dataMgr.GetTrainLevel(1);
+                dribblingLevel += 3;
+                dataMgr.SetTrainLevel(1, dribblingLevel);
                 dataMgr.SetTrainExp(1, dataMgr.GetTrainCurExp(1));
             } else if ( cIndex == 30 ) {
-                int index = dataMgr.GetTrainLevel(0);
-                index += 3;
-                dataMgr.SetTrainLevel(0, index);
+                int shootingLevel = dataMgr.GetTrainLevel(0);
+                shootingLevel += 3;
+                dataMgr.SetTrainLevel(0, shootingLevel);
                 dataMgr.SetTrainExp(0, dataMgr.GetTrainCurExp(0));
             } else if ( cIndex == 31 ) {
-                int index = dataMgr.GetTrainLevel(6);
-                index += 3;
-                dataMgr.SetTrainLevel(6, index);
+                int enduranceLevel = dataMgr.GetTrainLevel(6);
+                enduranceLevel += 3;
+                dataMgr.SetTrainLevel(6, enduranceLevel);
                 dataMgr.SetTrainExp(6, dataMgr.GetTrainCurExp(6));
-                int index2 = dataMgr.GetTrainLevel(7);
-                index2 += 3;
-                dataMgr.SetTrainLevel(7, index2);
+                int staminaLevel = dataMgr.GetTrainLevel(7);
+                staminaLevel += 3;
+                dataMgr.SetTrainLevel(7, staminaLevel);
                 dataMgr.SetTrainExp(7, dataMgr.GetTrainCurExp(7));
             }
 
@@ -762,9 +762,9 @@ public class LifeDataManager : MonoBehaviour {
         if ( totalLifeExp >= 10 ) {
             if ( !PlayerPrefs.HasKey("LifeEffect_1") ) {
                 for ( int i = 0; i < 8; i++ ) {
-                    int index = dataMgr.GetTrainLevel(i);
-                    index++;
-                    dataMgr.SetTrainLevel(i, index);
+                    int trainLevel = dataMgr.GetTrainLevel(i);
+                    trainLevel++;
+                    dataMgr.SetTrainLevel(i, trainLevel);
                     dataMgr.SetTrainExp(i, dataMgr.GetTrainCurExp(i));
                 }
 
@@ -773,11 +773,11 @@ public class LifeDataManager : MonoBehaviour {
 
             if ( totalLifeExp >= 25 ) {
                 if ( !PlayerPrefs.HasKey("LifeEffect_2") ) {
-                    int index = dataMgr.GetTrainLevel(7);
+                    int staminaLevel = dataMgr.GetTrainLevel(7);
 
                     PlayerPrefs.SetInt("LifeEffect_2", 1);
 
-                    dataMgr.SetTrainLevel(7, index);
+                    dataMgr.SetTrainLevel(7, staminaLevel);
                 }
 
                 if ( totalLifeExp >= 50 ) {
@@ -793,9 +793,9 @@ public class LifeDataManager : MonoBehaviour {
                         if ( totalLifeExp >= 90 ) {
                             if ( !PlayerPrefs.HasKey("LifeEffect_5") ) {
                                 for ( int i = 0; i < 8; i++ ) {
-                                    int index = dataMgr.GetTrainLevel(i);
-                                    index += 5;
-                                    dataMgr.SetTrainLevel(i, index);
+                                    int trainLevel = dataMgr.GetTrainLevel(i);
+                                    trainLevel += 5;
+                                    dataMgr.SetTrainLevel(i, trainLevel);
                                     dataMgr.SetTrainExp(i, dataMgr.GetTrainCurExp(i));
                                 }
 
@@ -809,9 +809,9 @@ public class LifeDataManager : MonoBehaviour {
         if ( totalLifeExp < 90 ) {
             if ( PlayerPrefs.HasKey("LifeEffect_5") ) {
                 for ( int i = 0; i < 8; i++ ) {
-                    int index = dataMgr.GetTrainLevel(i);
-                    index -= 5;
-                    dataMgr.SetTrainLevel(i, index);
+                    int trainLevel = dataMgr.GetTrainLevel(i);
+                    trainLevel -= 5;
+                    dataMgr.SetTrainLevel(i, trainLevel);
                     dataMgr.SetTrainExp(i, dataMgr.GetTrainCurExp(i));
                 }
 
@@ -832,17 +832,17 @@ public class LifeDataManager : MonoBehaviour {
                         if ( PlayerPrefs.HasKey("LifeEffect_2") ) {
                             PlayerPrefs.DeleteKey("LifeEffect_2");
 
-                            int index = dataMgr.GetTrainLevel(7);
+                            int staminaLevel = dataMgr.GetTrainLevel(7);
 
-                            dataMgr.SetTrainLevel(7, index);
+                            dataMgr.SetTrainLevel(7, staminaLevel);
                         }
 
                         if ( totalLifeExp < 10 ) {
                             if ( PlayerPrefs.HasKey("LifeEffect_1") ) {
                                 for ( int i = 0; i < 8; i++ ) {
-                                    int index = dataMgr.GetTrainLevel(i);
-                                    index--;
-                                    dataMgr.SetTrainLevel(i, index);
+                                    int trainLevel = dataMgr.GetTrainLevel(i);
+                                    trainLevel--;
+                                    dataMgr.SetTrainLevel(i, trainLevel);
                                     dataMgr.SetTrainExp(i, dataMgr.GetTrainCurExp(i));
                                 }
 
