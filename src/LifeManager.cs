@@ -782,40 +782,40 @@ public class LifeManager : MonoBehaviour
     }
 
     /********** 쇼핑 아이템 가격 설정 함수 **********/
-    void SetShoppingItemPrice(int cIndex)
+    void SetShoppingItemPrice(int sIndex)
     {
         moneyImg.SetActive(false);
         ballImg.SetActive(false);
 
-        if (cIndex == 0)
+        if (sIndex == 0)
             itemPrice = 1000000;
-        else if (cIndex == 1)
+        else if (sIndex == 1)
             itemPrice = 3000000;
-        else if (cIndex == 2)
+        else if (sIndex == 2)
             itemPrice = 5000000;
-        else if (cIndex == 3)
+        else if (sIndex == 3)
             itemPrice = 10000000;
-        else if (cIndex == 4)
+        else if (sIndex == 4)
             itemPrice = 30000000;
-        else if (cIndex == 5)
+        else if (sIndex == 5)
             itemPrice = 10000000;
-        else if (cIndex == 6)
+        else if (sIndex == 6)
             itemPrice = 75000000;
-        else if (cIndex == 7)
+        else if (sIndex == 7)
             itemPrice = 150000000;
-        else if (cIndex == 8)
+        else if (sIndex == 8)
             itemPrice = 350000000;
-        else if (cIndex == 9)
+        else if (sIndex == 9)
             itemPrice = 700000000;
-        else if (cIndex == 10)
+        else if (sIndex == 10)
             itemPrice = 2500000000;
-        else if (cIndex == 11)
+        else if (sIndex == 11)
             itemPrice = 5000000000;
-        else if (cIndex == 12)
+        else if (sIndex == 12)
             itemPrice = 10000000000;
-        else if (cIndex == 13)
+        else if (sIndex == 13)
             itemPrice = 25000000000;
-        else if (cIndex == 14)
+        else if (sIndex == 14)
             itemPrice = 50000000000;
 
         itemMoneyPriceTxt.text = dataMgr.ChangeNumber(itemPrice);
@@ -1059,66 +1059,66 @@ public class LifeManager : MonoBehaviour
     }
 
     /********** 쇼핑 아이템 능력치 설정 함수 **********/
-    void SetShoppingItemStats(int cIndex)
+    void SetShoppingItemStats(int sIndex)
     {
 
-        if (cIndex == 0)
+        if (sIndex == 0)
             itemStat = 2;
-        else if (cIndex == 1)
+        else if (sIndex == 1)
             itemStat = 3;
-        else if (cIndex == 2)
+        else if (sIndex == 2)
             itemStat = 5;
-        else if (cIndex == 3)
+        else if (sIndex == 3)
             itemStat = 8;
-        else if (cIndex == 4)
+        else if (sIndex == 4)
             itemStat = 12;
 
-        else if (cIndex == 5)
+        else if (sIndex == 5)
         {
             itemStat = 2;
             wealthStat = 1;
         }
-        else if (cIndex == 6)
+        else if (sIndex == 6)
         {
             itemStat = 4;
             wealthStat = 1;
         }
-        else if (cIndex == 7)
+        else if (sIndex == 7)
         {
             itemStat = 6;
             wealthStat = 1;
         }
-        else if (cIndex == 8)
+        else if (sIndex == 8)
         {
             itemStat = 7;
             wealthStat = 1;
         }
-        else if (cIndex == 9)
+        else if (sIndex == 9)
         {
             itemStat = 9;
             wealthStat = 1;
         }
-        else if (cIndex == 10)
+        else if (sIndex == 10)
         {
             itemStat = 11;
             wealthStat = 1;
         }
-        else if (cIndex == 11)
+        else if (sIndex == 11)
         {
             itemStat = 13;
             wealthStat = 2;
         }
-        else if (cIndex == 12)
+        else if (sIndex == 12)
         {
             itemStat = 14;
             wealthStat = 3;
         }
-        else if (cIndex == 13)
+        else if (sIndex == 13)
         {
             itemStat = 16;
             wealthStat = 4;
         }
-        else if (cIndex == 14)
+        else if (sIndex == 14)
         {
             itemStat = 18;
             wealthStat = 5;
@@ -1127,16 +1127,16 @@ public class LifeManager : MonoBehaviour
         int lang = PlayerPrefs.GetInt("GameLanguage");
         if (lang == 1)
         {
-            if (cIndex <= 4)
+            if (sIndex <= 4)
                 itemStatInfo = "Fashion +" + itemStat.ToString();
-            else if (cIndex <= 14)
+            else if (sIndex <= 14)
                 itemStatInfo = "Vehicle +" + itemStat.ToString() + ", Wealthy +" + wealthStat.ToString();
         }
         else if (lang == 2)
         {
-            if (cIndex <= 4)
+            if (sIndex <= 4)
                 itemStatInfo = "패션 +" + itemStat.ToString();
-            else if (cIndex <= 14)
+            else if (sIndex <= 14)
                 itemStatInfo = "차량 +" + itemStat.ToString() + ", 재력 +" + wealthStat.ToString();
         }
 
