@@ -255,20 +255,20 @@ public class EnemyController : MonoBehaviour
     {
         GetComponent<SpriteRenderer>().sortingOrder = (-Mathf.RoundToInt(transform.position.z)) + 10;
 
-        int v = GetComponent<SpriteRenderer>().sortingOrder;
+        int tempInt = GetComponent<SpriteRenderer>().sortingOrder;
         for (int i = 0; i < tempArr.Length; i++)
         {
             if (i==0)
             {
-                tempArr[i].sortingOrder = v;
+                tempArr[i].sortingOrder = tempInt;
             }
             else if (i<4)
             {
-                tempArr[i].sortingOrder = v + 1;
+                tempArr[i].sortingOrder = tempInt + 1;
             }
             else if (i==4)
             {
-                tempArr[i].sortingOrder = v - 1;
+                tempArr[i].sortingOrder = tempInt - 1;
             }
         }
 

@@ -22,7 +22,7 @@ public class PracticeManager : MonoBehaviour
 	private int practiceRewardMoney;
 	private int practiceHealth;
 
-	void SetShootingInfo(int index)
+	void SetPracticeInfo(int index)
 	{
 		selectPracticeNum = index;
 		int pastNum = 0;
@@ -83,7 +83,7 @@ public class PracticeManager : MonoBehaviour
 	public void ButtonSelectPractice(int num)
 	{
 		soundMgr.ContentsButtonSoundOn();
-		SetShootingInfo(num);
+		SetPracticeInfo(num);
 		practiceInfoPanel.SetActive(true);
 	}
 	
