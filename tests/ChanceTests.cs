@@ -1,4 +1,4 @@
-// Job 8: what the ball meets decides the chance's result (BallController), in Targeting and Drag mode.
+// What the ball meets decides the chance's result (BallController), in Targeting and Drag mode.
 using System.Linq;
 using UnityEngine;
 using UnityStandIn;

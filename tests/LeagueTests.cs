@@ -1,4 +1,4 @@
-// Job 7 and 18: league matches, the table, the season's end, records and trophies.
+// League matches, the table, the season's end, records and trophies.
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 11 and 17: life items, costumes on the pro character, cars, property, hobbies, satisfaction; the cut scenes.
+// Life items, costumes on the pro character, cars, property, hobbies, satisfaction; the cut scenes.
 using UnityEngine;
 using Xunit;
 using static Session;

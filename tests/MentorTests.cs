@@ -1,4 +1,4 @@
-// Job 10: mentors.
+// Mentors.
 using System.Linq;
 using UnityEngine;
 using Xunit;

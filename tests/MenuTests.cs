@@ -1,4 +1,4 @@
-// Jobs 12-16, 19 and 20: mini-game, missions, settings, ranking, tutorial, exit and reset, language.
+// Mini-game, missions, settings, ranking, tutorial, exit and reset, language.
 using TutorialDesigner;
 using UnityEngine;
 using UnityStandIn;

@@ -1,4 +1,4 @@
-// Jobs 1-4: Title, new game, continue, change club.
+// Title, new game, continue, change club.
 using UnityStandIn;
 using Xunit;
 using static Session;

@@ -1,4 +1,4 @@
-// Jobs 5, 6 and 9: training, practice, energy drink.
+// Training, practice, energy drink.
 using UnityEngine;
 using Xunit;
 using static Session;
