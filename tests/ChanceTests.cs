@@ -116,6 +116,12 @@ public class ChanceTests
         Assert.True(rigid.forces.Last().z > 0);
         s.Run("trigger SoccerManager.playerBall DRIBBLE_DESTINATION");
         Assert.True(Shown("SoccerManager.dribbleEffect"));
+
+        // The dribble's smaller detail text does not carry over to the next kind of chance.
+        Assert.Equal(20, Get<SoccerManager>().chanceDetailTxt.fontSize);
+        for (int i = 0; i < 2; i++) s.Run("wait 2.2", "swipe 360 300 360 900", "trigger SoccerManager.playerBall DRIBBLE_DESTINATION");
+        s.Run("wait 2.2", "call PracticeManager ButtonSelectPractice 1", "call PracticeManager ButtonStartPractice");
+        Assert.Equal(14, Get<SoccerManager>().chanceDetailTxt.fontSize);
     }
 
     [Fact]

@@ -6,6 +6,19 @@ using static Session;
 
 public class MentorTests
 {
+    // Whether the character's animator still plays a motion in the 20 s after the one under way ends.
+    static bool StillMoves(Session s, GameObject character)
+    {
+        var anim = character.GetComponent<Animator>();
+        s.Run("wait 4");
+        for (int i = 0; i < 21; i++)
+        {
+            s.Run("wait 1");
+            if (anim.GetBool("MOTION_1") || anim.GetBool("MOTION_2")) return true;
+        }
+        return false;
+    }
+
     static int[] Offers() { return Enumerable.Range(0, 40).Where(i => Shown("MentorManager.mentorResetPanels[" + i + "]")).ToArray(); }
 
     [Fact]
@@ -90,6 +103,7 @@ public class MentorTests
         Assert.Equal(new[] { 0 }, data.GetEquipedManagerList());
         s.Run("click MentorEquipedManager.equipedManagerButtons[0]", "click MentorEquipedManager.equipedManagerUnequipedButton");
         Assert.Empty(data.GetEquipedManagerList());
+        Assert.False(StillMoves(s, Get<MentorEquipedManager>().managerCharacter[0]));
         s.Run("call MentorEquipedManager ButtonMentorManagerInfo 2", "click MentorEquipedManager.equipedManagerYesButton");
         Assert.Equal("5500", Text("DataManager.roundPayTxt"));
 
@@ -115,5 +129,7 @@ public class MentorTests
         s.Run("call MentorEquipedManager ButtonMentorPlayerInfo 1", "click MentorEquipedManager.equipedPlayerUnequipedButton");
         Assert.Equal(new[] { 0, 2 }, Get<MentorDataManager>().GetEquipedMentorList());
         Assert.False(Shown("MentorEquipedManager.playerCharacter[1]"));
+        s.Run("call MentorEquipedManager ButtonMentorPlayerInfo 2", "click MentorEquipedManager.equipedPlayerUnequipedButton");
+        Assert.False(StillMoves(s, Get<MentorEquipedManager>().playerCharacter[2]));
     }
 }

@@ -56,6 +56,8 @@ public class MenuTests
         Assert.Equal("300B", Text("DataManager.moneyTxt"));
         s.Run("wait 5", "set MiniGameManager.isFoot true");
         for (int i = 0; i < 34; i++) s.Run("call MiniGameManager ButtonKickBall", "wait 0.5");
+        // Each 25 points passed, in steps of 3, makes the ball fall faster.
+        Assert.Equal(1.4f, Get<MiniGameManager>().ballRigid.gravityScale, 3);
         s.Run("wait 100");
         Assert.True(Shown("MiniGameManager.successBetPanel"));
         Assert.Equal("700B", Text("DataManager.moneyTxt"));
@@ -90,6 +92,8 @@ public class MenuTests
         Assert.Equal(0, Get<AdmobManager>().interstitialRequests);
         Get<MissionManager>().CheckMission(0);
         Assert.Equal(1, Get<AdmobManager>().interstitialRequests);
+        for (int i = 0; i < 7; i++) Get<MissionManager>().CheckMission(0);
+        Assert.Equal(2, Get<AdmobManager>().interstitialRequests);
     }
 
     [Fact]
@@ -108,7 +112,13 @@ public class MenuTests
         Assert.Equal("이미 입력된 쿠폰입니다.", Text("SettingManager.errorMessageTxt"));
         s.Run("type SettingManager.couponEnterInputTxt NOPE", "call SettingManager ButtonConfirmCoupon");
         Assert.Equal("쿠폰 코드가 틀립니다.", Text("SettingManager.errorMessageTxt"));
+        s.Run("type SettingManager.couponEnterInputTxt MYJUMO", "call SettingManager ButtonConfirmCoupon", "wait 1.5");
         Assert.Equal("35", Text("DataManager.goldenBallTxt"));
+
+        s.Run("type SettingManager.couponEnterInputTxt 50000", "call SettingManager ButtonConfirmCoupon");
+        s.Restart();
+        s.Run("wait 1", "call TitleManager ButtonStart");
+        Assert.Equal("85", Text("DataManager.goldenBallTxt"));
     }
 
     [Fact]
@@ -197,5 +207,7 @@ public class MenuTests
         Assert.Equal("백수", Text("DataManager.fameTitleTxt"));
         Assert.Equal("동네토너먼트", Text("LeagueManager.leagueNameTxt"));
         Assert.Equal("클럽 1", Text("LeagueManager.nextMatchTxt"));
+        s.Run("call SettingManager ButtonSelectLangauge 1");
+        Assert.StartsWith("The old man", Text("LanguageManager.cutSceneTxt[33]"));
     }
 }

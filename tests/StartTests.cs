@@ -61,6 +61,16 @@ public class StartTests
     }
 
     [Fact]
+    public void QuitBeforeTheClubIsNamedStartsTheOpeningAgain()
+    {
+        using var s = new Session();
+        s.Run("call TitleManager ButtonSelectLanguage 1", "wait 1", "call TitleManager ButtonStart", "call DataManager ButtonNextScene");
+        s.Restart();
+        s.Run("wait 1", "call TitleManager ButtonStart");
+        Assert.True(Shown("DataManager.openingImgs[0]"));
+    }
+
+    [Fact]
     public void QuitAndStartAgainBringsTheGameBack()
     {
         using var s = NewGame();

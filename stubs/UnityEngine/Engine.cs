@@ -363,6 +363,11 @@ namespace UnityStandIn
             invokes.Add(new InvokeEntry { owner = owner, method = m, next = gameTime + time, rate = rate });
         }
 
+        internal static void CancelInvoke(MonoBehaviour owner, string methodName)
+        {
+            invokes.RemoveAll(i => i.owner == owner && i.method.Name == methodName);
+        }
+
         static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
         static MethodInfo FindMethod(Type type, string name, int argCount)
         {

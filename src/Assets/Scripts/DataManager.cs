@@ -101,7 +101,6 @@ public class DataManager : MonoBehaviour {
             OldGameData();
         } else {
             NewGameData();
-            PlayerPrefs.SetInt("OldUser", 1);
         }
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         Screen.SetResolution(720, 1280, true);
@@ -669,6 +668,7 @@ public class DataManager : MonoBehaviour {
         PlayerPrefs.SetInt("PlayerTeamEmblem", num);
         GetTeamInfo(1);
         selectTeamPanel.SetActive(false);
+        PlayerPrefs.SetInt("OldUser", 1);
         GameObject.Find("TutorialManager").GetComponent<TutorialManager>().StartTutorial();
     }
     #endregion

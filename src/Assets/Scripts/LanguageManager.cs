@@ -752,7 +752,7 @@ public class LanguageManager : MonoBehaviour {
             cutSceneTxt[30].text = "My Armani outfit I bought with my pays just for this party…\n\nFinally I am trying this on!";
             cutSceneTxt[31].text = "Swimming party held at the rooftop of high-class hotel.\n\nOh… I don't know where should I keep my eyes on..\n\nThis place is heaven, heaven!\n";
             cutSceneTxt[32].text = "I came for horseriding.\nThe horse seems to be unmanageable..\n\nI wanted to ride the horse\nlike a great general in the movies.\n\nAs expected, trying something new is not easy..";
-            cutSceneTxt[33].text = "I came for horseriding.\nThe horse seems to be unmanageable..\n\nI wanted to ride the horse\nlike a great general in the movies.\n\nAs expected, trying something new is not easy..";
+            cutSceneTxt[33].text = "The old man in my neighborhood always answers\n\"Horse food!\" when he means \"Of course!\"\n\nAh~ Carrots are horse food..\n\nHe was such a boring old man..";
             cutSceneTxt[34].text = "I speed through the wide ranging grounds with my beloved automobile.\n\nI can feel the great speed and the thrills running through my skin.";
             cutSceneTxt[35].text = "One of my dreams! Going on a space trip!\n\nI was fairly selected as an astronaut!\n\nAn unemployed… now going on a space trip..\nTruly, one needs to live long to see what will happen..";
             cutSceneTxt[36].text = "[February 27th of year 2019, self-photo with Earth]\n\n[Location: zero-gravity space]\n\nI will pass down this photo as a family treasure\n\nHehe.. This is amazing..\n";

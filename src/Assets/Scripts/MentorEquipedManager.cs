@@ -87,6 +87,7 @@ public class MentorEquipedManager : MonoBehaviour
         }
         for (int i = 0; i < 3; i++)
         {
+            CancelInvoke("ShowMentorAnim_" + i);
             onPlayerSlotImg[i].SetActive(false);
             nonPlayerSlotImg[i].SetActive(true);
         }
@@ -158,6 +159,8 @@ public class MentorEquipedManager : MonoBehaviour
         }
         onManagerSlotImg.SetActive(false);
         nonManagerSlotImg.SetActive(true);
+        CancelInvoke("ShowMentorManagerAnim_1");
+        CancelInvoke("ShowMentorManagerAnim_2");
 
         if (equipedManagerList.Count == 0)
         {

@@ -220,6 +220,7 @@ public class MiniGameManager : MonoBehaviour
 
     IEnumerator ShowScoreEffect(int num)
     {
+        int prevScore = gameScore;
         if (num == 1)
         {
             gameScore += 1;
@@ -253,7 +254,7 @@ public class MiniGameManager : MonoBehaviour
 
         gameScoreTxt.text = gameScore.ToString();
 
-        if (gameScore > 0 && gameScore % 25 == 0)
+        if (gameScore / 25 > prevScore / 25)
         {
             ballRigid.gravityScale += 0.1f;
         }

@@ -237,11 +237,11 @@ public class MissionManager : MonoBehaviour
             if (mNum % mActiveNum != 0)
             {
                 mNum++;
-            }
 
-            if (num == 0 && mNum % 5 == 0)
-            {
-                admobMgr.ShowInter();
+                if (num == 0 && mNum % 5 == 0)
+                {
+                    admobMgr.ShowInter();
+                }
             }
 
         }

@@ -74,11 +74,11 @@ public class RankingManager : MonoBehaviour {
 						LeaderboardTimeSpan.AllTime,
 						(data) => {
 								if (lanNum == 1) {
-										if (data.PlayerScore.rank == 1) {
+										if (data.PlayerScore.rank % 10 == 1 && data.PlayerScore.rank % 100 != 11) {
 												fameRankTxt.text = data.PlayerScore.rank.ToString () + "st";
-										} else if (data.PlayerScore.rank == 2) {
+										} else if (data.PlayerScore.rank % 10 == 2 && data.PlayerScore.rank % 100 != 12) {
 												fameRankTxt.text = data.PlayerScore.rank.ToString () + "nd";
-										} else if (data.PlayerScore.rank == 3) {
+										} else if (data.PlayerScore.rank % 10 == 3 && data.PlayerScore.rank % 100 != 13) {
 												fameRankTxt.text = data.PlayerScore.rank.ToString () + "rd";
 										} else {
 												fameRankTxt.text = data.PlayerScore.rank.ToString () + "th";
@@ -112,11 +112,11 @@ public class RankingManager : MonoBehaviour {
 						LeaderboardTimeSpan.AllTime,
 						(data) => {
 								if (lanNum == 1) {
-										if (data.PlayerScore.rank == 1) {
+										if (data.PlayerScore.rank % 10 == 1 && data.PlayerScore.rank % 100 != 11) {
 												wealthRankTxt.text = data.PlayerScore.rank.ToString () + "st";
-										} else if (data.PlayerScore.rank == 2) {
+										} else if (data.PlayerScore.rank % 10 == 2 && data.PlayerScore.rank % 100 != 12) {
 												wealthRankTxt.text = data.PlayerScore.rank.ToString () + "nd";
-										} else if (data.PlayerScore.rank == 3) {
+										} else if (data.PlayerScore.rank % 10 == 3 && data.PlayerScore.rank % 100 != 13) {
 												wealthRankTxt.text = data.PlayerScore.rank.ToString () + "rd";
 										} else {
 												wealthRankTxt.text = data.PlayerScore.rank.ToString () + "th";
@@ -150,11 +150,11 @@ public class RankingManager : MonoBehaviour {
 						LeaderboardTimeSpan.AllTime,
 						(data) => {
 								if (lanNum == 1) {
-										if (data.PlayerScore.rank == 1) {
+										if (data.PlayerScore.rank % 10 == 1 && data.PlayerScore.rank % 100 != 11) {
 												goalRankTxt.text = data.PlayerScore.rank.ToString () + "st";
-										} else if (data.PlayerScore.rank == 2) {
+										} else if (data.PlayerScore.rank % 10 == 2 && data.PlayerScore.rank % 100 != 12) {
 												goalRankTxt.text = data.PlayerScore.rank.ToString () + "nd";
-										} else if (data.PlayerScore.rank == 3) {
+										} else if (data.PlayerScore.rank % 10 == 3 && data.PlayerScore.rank % 100 != 13) {
 												goalRankTxt.text = data.PlayerScore.rank.ToString () + "rd";
 										} else {
 												goalRankTxt.text = data.PlayerScore.rank.ToString () + "th";
@@ -188,11 +188,11 @@ public class RankingManager : MonoBehaviour {
 						LeaderboardTimeSpan.AllTime,
 						(data) => {
 								if (lanNum == 1) {
-										if (data.PlayerScore.rank == 1) {
+										if (data.PlayerScore.rank % 10 == 1 && data.PlayerScore.rank % 100 != 11) {
 												assistRankTxt.text = data.PlayerScore.rank.ToString () + "st";
-										} else if (data.PlayerScore.rank == 2) {
+										} else if (data.PlayerScore.rank % 10 == 2 && data.PlayerScore.rank % 100 != 12) {
 												assistRankTxt.text = data.PlayerScore.rank.ToString () + "nd";
-										} else if (data.PlayerScore.rank == 3) {
+										} else if (data.PlayerScore.rank % 10 == 3 && data.PlayerScore.rank % 100 != 13) {
 												assistRankTxt.text = data.PlayerScore.rank.ToString () + "rd";
 										} else {
 												assistRankTxt.text = data.PlayerScore.rank.ToString () + "th";
@@ -226,11 +226,11 @@ public class RankingManager : MonoBehaviour {
 						LeaderboardTimeSpan.AllTime,
 						(data) => {
 								if (lanNum == 1) {
-										if (data.PlayerScore.rank == 1) {
+										if (data.PlayerScore.rank % 10 == 1 && data.PlayerScore.rank % 100 != 11) {
 												skillRankTxt.text = data.PlayerScore.rank.ToString () + "st";
-										} else if (data.PlayerScore.rank == 2) {
+										} else if (data.PlayerScore.rank % 10 == 2 && data.PlayerScore.rank % 100 != 12) {
 												skillRankTxt.text = data.PlayerScore.rank.ToString () + "nd";
-										} else if (data.PlayerScore.rank == 3) {
+										} else if (data.PlayerScore.rank % 10 == 3 && data.PlayerScore.rank % 100 != 13) {
 												skillRankTxt.text = data.PlayerScore.rank.ToString () + "rd";
 										} else {
 												skillRankTxt.text = data.PlayerScore.rank.ToString () + "th";

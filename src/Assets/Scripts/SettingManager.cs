@@ -197,7 +197,7 @@ public class SettingManager : MonoBehaviour
     public void ButtonConfirmCoupon()
     {
         soundMgr.ContentsButtonSoundOn();
-        if (couponEnterInputTxt.text.Contains("JUMO"))
+        if (couponEnterInputTxt.text == "JUMO")
         {
             if (!PlayerPrefs.HasKey("COUPON_JUMO"))
             {
@@ -292,10 +292,6 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         couponRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        couponRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
-
         int pDrink = dataMgr.GetDrink();
         pDrink += 10;
         dataMgr.SetHealthDrink(pDrink);
@@ -303,6 +299,10 @@ public class SettingManager : MonoBehaviour
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 10;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        couponRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
 
         couponEnterPanel.SetActive(false);
     }
@@ -312,13 +312,13 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         tempRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        tempRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
-
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 30;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        tempRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
 
         couponEnterPanel.SetActive(false);
     }
@@ -328,12 +328,13 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         tempRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        tempRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 50;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        tempRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
         couponEnterPanel.SetActive(false);
     }
 
@@ -342,13 +343,13 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         tempRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        tempRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
-
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 30;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        tempRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
 
         couponEnterPanel.SetActive(false);
     }
@@ -358,13 +359,13 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         tempRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        tempRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
-
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 50;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        tempRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
 
         couponEnterPanel.SetActive(false);
     }
@@ -374,13 +375,13 @@ public class SettingManager : MonoBehaviour
         soundMgr.GetRewardSoundOn();
         tempRewardPanel.SetActive(true);
 
-        yield return new WaitForSeconds(1.5f);
-        tempRewardPanel.SetActive(false);
-        couponEnterInputTxt.text = string.Empty;
-
         int pGoldenBall = dataMgr.GetGoldenBall();
         pGoldenBall += 100;
         dataMgr.SetGoldenBall(pGoldenBall);
+
+        yield return new WaitForSeconds(1.5f);
+        tempRewardPanel.SetActive(false);
+        couponEnterInputTxt.text = string.Empty;
 
         couponEnterPanel.SetActive(false);
     }

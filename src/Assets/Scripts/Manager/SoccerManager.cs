@@ -64,6 +64,7 @@ public class SoccerManager : MonoBehaviour {
 	public Text countNumTxt;
 	bool isPractice = false;
 	int practiceCount = 0;
+	int chanceDetailFontSize;
 
 	public float playerPosY;
 
@@ -1536,6 +1537,10 @@ public class SoccerManager : MonoBehaviour {
 
 	void ShowChanceInfo(int num) {
 		chanceInfoPanel.SetActive (true);
+		if (chanceDetailFontSize == 0) {
+			chanceDetailFontSize = chanceDetailTxt.fontSize;
+		}
+		chanceDetailTxt.fontSize = chanceDetailFontSize;
 		if (isPractice) {
 			practiceCount++;
 			countNumTxt.text = practiceCount + " / 3";
